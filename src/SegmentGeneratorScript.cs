@@ -39,12 +39,12 @@ public class SegmentGeneratorScript : MonoBehaviour {
 			SegmentScript first = active_seg[0];
 			active_seg.RemoveAt(0);
 			first.DeActivate();
+			inactive_seg.Add(first);
 			// Random.Range with int arguments excludes the upper bound, so this picks any inactive
-			// segment; it fails if none are inactive.
+			// segment, the one just parked included.
 			int random_index = Random.Range(0,inactive_seg.Count);
 			SegmentScript last = inactive_seg[random_index];
 			inactive_seg.RemoveAt(random_index);
-			inactive_seg.Add(first);
 			// The new segment goes one segment length after the current last one, keeping the
 			// chain gapless.
 			Vector3 pos = new Vector3 (active_seg[active_seg.Count-1].transform.position.x + segment_lenght, 0, 0);

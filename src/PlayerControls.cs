@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class PlayerControls : MonoBehaviour {
+	public int score;
+
+	public void AddScore(int points){
+		score += points;
+	}
+}
