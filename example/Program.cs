@@ -48,5 +48,6 @@ public class Program {
 		Console.WriteLine("score: " + controls.score);
 		ShareScript.ShareTwitter("I scored " + controls.score + " points!", "example.com/runner", "runner");
 		ShareScript.ShareFacebook("example.com/runner?score=" + controls.score);
+		ShareScript.ShareFacebook("http://example.com", "http://example.com/ring.png", "Runner", "Score: " + controls.score, "Rings & runs", "http://example.com");
 	}
 }

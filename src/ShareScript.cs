@@ -9,6 +9,14 @@ public class ShareScript : MonoBehaviour {
 	private const string twitterAddress = "http://twitter.com/intent/tweet";
 
 	public static void ShareFacebook(string link, string pictureLink, string name, string caption, string description, string redirectUri){
+		Application.OpenURL(ShareUrl +
+			"?app_id=" + WWW.EscapeURL(AppId) +
+			"&link=" + WWW.EscapeURL(link) +
+			"&picture=" + WWW.EscapeURL(pictureLink) +
+			"&name=" + WWW.EscapeURL(name) +
+			"&caption=" + WWW.EscapeURL(caption) +
+			"&description=" + WWW.EscapeURL(description) +
+			"&redirect_uri=" + WWW.EscapeURL(redirectUri));
 	}
 
 	public static void ShareFacebook(string link){

@@ -67,4 +67,10 @@ public class Tests {
 		Assert.Equal("https://www.facebook.com/sharer/sharer.php?u=http://a.b%2Fr%3Fs%3D2%26t",
 			Opened(() => ShareScript.ShareFacebook("a.b/r?s=2&t")));
 	}
+
+	[Fact]
+	public void FeedDialogEscapesEveryValueUnderItsKey(){
+		Assert.Equal("http://www.facebook.com/dialog/feed?app_id=YOUR_FACEBOOK_APP_ID&link=a%3Fb&picture=p%2Fq&name=n+m&caption=c%26d&description=d%3De&redirect_uri=r%23s",
+			Opened(() => ShareScript.ShareFacebook("a?b", "p/q", "n m", "c&d", "d=e", "r#s")));
+	}
 }
