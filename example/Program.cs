@@ -34,6 +34,10 @@ public class Program {
 		generator.resume();
 		track.SendMessage("FixedUpdate");
 		log("resumed, a frame later");
+		generator.pause();
+		generator.reset();
+		generator.resume();
+		log("reset");
 
 		GameObject player = new GameObject { tag = "Player" };
 		PlayerControls controls = player.AddComponent<PlayerControls>();

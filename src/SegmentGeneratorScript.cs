@@ -62,5 +62,9 @@ public class SegmentGeneratorScript : MonoBehaviour {
 	}
 
 	public void reset(){
+		foreach(SegmentScript seg in active_seg) seg.DeActivate();
+		active_seg.Clear();
+		inactive_seg.Clear();
+		Start();
 	}
 }

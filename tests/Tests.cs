@@ -35,6 +35,17 @@ public class Tests {
 	}
 
 	[Fact]
+	public void ResetPutsTheTrackBackAsStartLeftIt(){
+		GameObject track = new GameObject();
+		SegmentScript[] segments = Program.Track(track, 5);
+		for(int frame = 0; frame < 40; frame++) track.SendMessage("FixedUpdate");
+		track.GetComponent<SegmentGeneratorScript>().reset();
+		Assert.Equal(new float[]{ 0, 20, 40, 400, 500 }, segments.Select(X));
+		track.SendMessage("FixedUpdate");
+		Assert.Equal(-1.2f, X(segments[0]), 4);
+	}
+
+	[Fact]
 	public void RingGivesThePlayerOnePointAPass(){
 		GameObject ring = new GameObject();
 		AudioSource sound = ring.AddComponent<AudioSource>();
