@@ -1,4 +1,4 @@
-// The host's part: builds the scene and sends it the engine's messages, as Unity would.
+// The host's part.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -12,9 +12,10 @@ public class Program {
 			segment.transform.position = new Vector3(100 * (i + 1), -50, 0);
 			segment.transform.SetParent(track.transform);
 			segments[i] = segment.AddComponent<SegmentScript>();
-			segment.SendMessage("Start");
+			segment.SendMessage("Awake");
 		}
 		track.SendMessage("Start");
+		Array.ForEach(segments, s => s.gameObject.SendMessage("Start"));
 		return segments;
 	}
 
@@ -30,10 +31,10 @@ public class Program {
 		}
 		generator.pause();
 		track.SendMessage("FixedUpdate");
-		log("paused, a frame later");
+		log("paused");
 		generator.resume();
 		track.SendMessage("FixedUpdate");
-		log("resumed, a frame later");
+		log("resumed");
 		generator.pause();
 		generator.reset();
 		generator.resume();

@@ -8,7 +8,7 @@ public class SegmentScript : MonoBehaviour {
 	private Vector3 inactive_pos = Vector3.zero;
 	public static int nTemplates = 3;
 	// Use this for initialization
-	void Start () {
+	void Awake () {
 		// Captures the editor placement as the parking spot used by DeActivate.
 		inactive_pos = transform.position;
 	}

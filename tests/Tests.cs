@@ -19,6 +19,8 @@ public class Tests {
 		float next = X(segments[2]) + 20;
 		Assert.Contains(segments, s => Math.Abs(X(s) - next) < 0.001f);
 		Assert.Equal(count - 3, Enumerable.Range(0, count).Count(i => X(segments[i]) == 100 * (i + 1)));
+		segments[0].DeActivate();
+		Assert.Equal(100, X(segments[0]));
 	}
 
 	[Fact]
