@@ -35,8 +35,8 @@ public class SegmentScript : MonoBehaviour {
 	/// <summary>
 	/// Moves by the given offset in local space rather than setting a position.
 	/// </summary>
-	public void translate(Vector3 pos){
-		transform.Translate(pos);
+	public void translate(Vector3 offset){
+		transform.Translate(offset);
 	}
 
 }
